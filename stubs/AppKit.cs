@@ -1,5 +1,6 @@
 // Stand-in for the host editor's framework (TELTATRO.AppKit): dialog pages and the output control.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -85,7 +86,7 @@ namespace TELTATRO.AppKit
 
 		public DataGridView DataGridView { get; }
 
-		internal void Fill(System.Collections.Generic.List<LogItem> items)
+		internal void Fill(List<LogItem> items)
 		{
 			DataGridView.Rows.Clear();
 			foreach (LogItem item in items)

@@ -60,8 +60,8 @@ public class LogFileViewerTests
 		Assert.Equal("opened", viewer.Text);
 		Assert.Single(viewer.PropertiesDialog.TabSheet.TabPages);
 		Assert.True(viewer.PropertiesDialog.TabSheet.HideTabs);
-		Assert.Equal("Build of opened", viewer.LogFile.Description);
 		Assert.Contains(Page(viewer).Controls.OfType<TextBox>(), box => box.Text == "Build of opened");
+		Assert.Contains(Page(viewer).Controls.OfType<TextBox>(), box => box.Text == new DateTime(2026, 12, 1, 10, 15, 0).ToString());
 		Assert.Equal(1, ((VirtualizedOutputTabPage)Output(viewer).WarningPage).DataGridView.Rows.Count);
 		Assert.Equal(1, ((VirtualizedOutputTabPage)Output(viewer).ErrorPage).DataGridView.Rows.Count);
 		viewer.Close();
