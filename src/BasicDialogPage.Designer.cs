@@ -7,9 +7,9 @@ namespace TELTATRO.LogFileViewerKit
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 		private TELTATRO.AppKit.VirtualizedOutputTabControl mOutput;
-		private System.Windows.Forms.Label label112;
+		private System.Windows.Forms.Label labelDescription;
 		private System.Windows.Forms.TextBox mDescription;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label labelDate;
 		private System.Windows.Forms.TextBox mDate;
 
         /// <summary>
@@ -19,9 +19,9 @@ namespace TELTATRO.LogFileViewerKit
         void InitializeComponent()
 	    {
 			this.mOutput = new TELTATRO.AppKit.VirtualizedOutputTabControl();
-			this.label112 = new System.Windows.Forms.Label();
+			this.labelDescription = new System.Windows.Forms.Label();
 			this.mDescription = new System.Windows.Forms.TextBox();
-			this.label1 = new System.Windows.Forms.Label();
+			this.labelDate = new System.Windows.Forms.Label();
 			this.mDate = new System.Windows.Forms.TextBox();
 			
 			this.SuspendLayout();
@@ -37,14 +37,14 @@ namespace TELTATRO.LogFileViewerKit
 			this.mOutput.Size = new System.Drawing.Size(384, 140);
 			this.mOutput.TabIndex = 0;
 			// 
-			// label112
+			// labelDescription
 			// 
-			this.label112.AutoSize = true;
-			this.label112.Location = new System.Drawing.Point(13, 13);
-			this.label112.Name = "label112";
-			this.label112.Size = new System.Drawing.Size(63, 13);
-			this.label112.TabIndex = 1;
-			this.label112.Text = "Description:";
+			this.labelDescription.AutoSize = true;
+			this.labelDescription.Location = new System.Drawing.Point(13, 13);
+			this.labelDescription.Name = "labelDescription";
+			this.labelDescription.Size = new System.Drawing.Size(63, 13);
+			this.labelDescription.TabIndex = 1;
+			this.labelDescription.Text = "Description:";
 			// 
 			// mDescription
 			// 
@@ -56,14 +56,14 @@ namespace TELTATRO.LogFileViewerKit
 			this.mDescription.Size = new System.Drawing.Size(298, 20);
 			this.mDescription.TabIndex = 2;
 			// 
-			// label1
+			// labelDate
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(13, 43);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(33, 13);
-			this.label1.TabIndex = 3;
-			this.label1.Text = "Date:";
+			this.labelDate.AutoSize = true;
+			this.labelDate.Location = new System.Drawing.Point(13, 43);
+			this.labelDate.Name = "labelDate";
+			this.labelDate.Size = new System.Drawing.Size(33, 13);
+			this.labelDate.TabIndex = 3;
+			this.labelDate.Text = "Date:";
 			// 
 			// mDate
 			// 
@@ -77,9 +77,9 @@ namespace TELTATRO.LogFileViewerKit
 			// 
 			this.ClientSize = new System.Drawing.Size(408, 228);
 			this.Controls.Add(this.mDate);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.labelDate);
 			this.Controls.Add(this.mDescription);
-			this.Controls.Add(this.label112);
+			this.Controls.Add(this.labelDescription);
 			this.Controls.Add(this.mOutput);
 			this.MinimizeBox = false;
 			this.MinimumSize = new System.Drawing.Size(280, 251);

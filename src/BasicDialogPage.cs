@@ -36,8 +36,8 @@ namespace TELTATRO.LogFileViewerKit
 			base.InitLocalizedStrings();
 
 			// Label texts:
-			label112.Text = StringResources.Get(1, "Description:");
-			label1.Text = StringResources.Get(2, "Date:");
+			labelDescription.Text = StringResources.Get(1, "Description:");
+			labelDate.Text = StringResources.Get(2, "Date:");
 
 			// Controls Text and Tab:
 			this.Text = StringResources.Get(3, "General");
