@@ -113,14 +113,14 @@ namespace TELTATRO.LogFileViewerKit
 		public static Editor CreateEditor(IUrl url)
 		{
 			// An explicit OpenAs of "mclog" wins even when the url has another extension.
-			if (url.OpenAs == "mclog")
+			if (url.OpenAs == LogFile.Extension)
 			{
 				return new LogFileViewer();
 			}
 			// Extension matching applies only when no OpenAs is set, so a different OpenAs keeps
 			// this viewer out.
 			if (string.IsNullOrEmpty(url.OpenAs)
-				&& url.HasExtensionIn("mclog")
+				&& url.HasExtensionIn(LogFile.Extension)
 			)
 			{
 				return new LogFileViewer();
